@@ -43,6 +43,12 @@ internal static unsafe class Module1
 	{
 	}
 
+	// operator new
+	internal static void * ot (uint uSize)
+	{
+		return (void *)Marshal.AllocHGlobal ((int)uSize);
+	}
+
 	// operator delete
 	internal static void ou (void * p)
 	{

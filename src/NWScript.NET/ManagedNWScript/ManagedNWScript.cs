@@ -9,6 +9,16 @@ namespace ManagedNWScript
 		protected unsafe CScriptCompiler * m_pCompiler;
 		protected bool m_bGenerateDebugInfo;
 
+		public unsafe ManagedScriptCompiler ()
+		{
+			m_pCompiler = (CScriptCompiler *)Module1.ot ((uint)sizeof (CScriptCompiler));
+		}
+
+		~ManagedScriptCompiler ()
+		{
+			Dispose (false);
+		}
+
 		#region IDisposable
 
 		public virtual unsafe void Dispose ([MarshalAs (UnmanagedType.U1)] bool bDisposing)
