@@ -38,6 +38,13 @@ internal static unsafe class Module1
 	{
 	}
 
+	// The compiler's constructor: marks it built.
+	internal static CScriptCompiler * ov (CScriptCompiler * pCompiler)
+	{
+		*(byte *)pCompiler = 1;
+		return pCompiler;
+	}
+
 	// The compiler's destructor: the stand-in compiler holds nothing.
 	internal static void oy (CScriptCompiler * pCompiler)
 	{

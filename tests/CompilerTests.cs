@@ -9,7 +9,7 @@ public class CompilerTests
 		{
 			get
 			{
-				return m_pCompiler != null;
+				return m_pCompiler != null && *(byte *)m_pCompiler == 1;
 			}
 		}
 	}

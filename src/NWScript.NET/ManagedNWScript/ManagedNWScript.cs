@@ -11,7 +11,7 @@ namespace ManagedNWScript
 
 		public unsafe ManagedScriptCompiler ()
 		{
-			m_pCompiler = (CScriptCompiler *)Module1.ot ((uint)sizeof (CScriptCompiler));
+			m_pCompiler = Module1.ov ((CScriptCompiler *)Module1.ot ((uint)sizeof (CScriptCompiler)));
 		}
 
 		~ManagedScriptCompiler ()
