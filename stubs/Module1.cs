@@ -38,38 +38,34 @@ internal static unsafe class Module1
 	{
 	}
 
-	// The compiler's constructor: marks it built.
-	internal static CScriptCompiler * ov (CScriptCompiler * pCompiler)
+	// Marks the compiler built.
+	internal static CScriptCompiler * ConstructCompiler (CScriptCompiler * pCompiler)
 	{
 		*(byte *)pCompiler = 1;
 		return pCompiler;
 	}
 
-	// The compiler's destructor: the stand-in compiler holds nothing.
-	internal static void oy (CScriptCompiler * pCompiler)
+	// The stand-in compiler holds nothing.
+	internal static void DestroyCompiler (CScriptCompiler * pCompiler)
 	{
 	}
 
-	// operator new
-	internal static void * ot (uint uSize)
+	internal static void * OperatorNew (uint uSize)
 	{
 		return (void *)Marshal.AllocHGlobal ((int)uSize);
 	}
 
-	// operator delete
-	internal static void ou (void * p)
+	internal static void OperatorDelete (void * p)
 	{
 		Marshal.FreeHGlobal ((IntPtr)p);
 	}
 
-	// copy constructor
-	internal static void oq (NativeRefA * s, NativeRefA * t)
+	internal static void CopyFrom (NativeRefA * s, NativeRefA * t)
 	{
 		*s = *t;
 	}
 
-	// move
-	internal static void os (NativeRefB * s, NativeRefB * t)
+	internal static void MoveFrom (NativeRefB * s, NativeRefB * t)
 	{
 		*s = *t;
 	}

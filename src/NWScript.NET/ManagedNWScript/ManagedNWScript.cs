@@ -11,7 +11,7 @@ namespace ManagedNWScript
 
 		public unsafe ManagedScriptCompiler ()
 		{
-			m_pCompiler = Module1.ov ((CScriptCompiler *)Module1.ot ((uint)sizeof (CScriptCompiler)));
+			m_pCompiler = Module1.ConstructCompiler ((CScriptCompiler *)Module1.OperatorNew ((uint)sizeof (CScriptCompiler)));
 		}
 
 		~ManagedScriptCompiler ()
@@ -27,8 +27,8 @@ namespace ManagedNWScript
 			
 			if ((pCompiler = m_pCompiler) != null)
 			{
-				Module1.oy (pCompiler);
-				Module1.ou ((void *)pCompiler);
+				Module1.DestroyCompiler (pCompiler);
+				Module1.OperatorDelete ((void *)pCompiler);
 			}
 
 			m_pCompiler = null;

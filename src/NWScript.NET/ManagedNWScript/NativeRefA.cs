@@ -11,6 +11,6 @@ internal struct NativeRefA
     [SpecialName]
     public static unsafe void CopyFrom(NativeRefA* s, NativeRefA* t)
     {
-        Module1.oq(s, t);
+        Module1.CopyFrom(s, t);
     }
 }

@@ -11,6 +11,6 @@ internal struct NativeRefB
     [SpecialName]
     public static unsafe void MoveFrom(NativeRefB* s, NativeRefB* t)
     {
-        Module1.os(s, t);
+        Module1.MoveFrom(s, t);
     }
 }
