@@ -23,12 +23,10 @@ namespace ManagedNWScript
 
 		public virtual unsafe void Dispose ([MarshalAs (UnmanagedType.U1)] bool bDisposing)
 		{			
-			CScriptCompiler * pCompiler;
-			
-			if ((pCompiler = m_pCompiler) != null)
+			if (m_pCompiler != null)
 			{
-				Module1.DestroyCompiler (pCompiler);
-				Module1.OperatorDelete ((void *)pCompiler);
+				Module1.DestroyCompiler (m_pCompiler);
+				Module1.OperatorDelete (m_pCompiler);
 			}
 
 			m_pCompiler = null;
@@ -78,7 +76,7 @@ namespace ManagedNWScript
         }
         public static int TerminateModule()
         {
-            int iTerminateModle = 0;
+            int iTerminateModule = 0;
             try
             {
                 Module1.__crt_dll_terminate();
@@ -87,9 +85,9 @@ namespace ManagedNWScript
             catch (Exception eTerminateModule)
             {
                 Console.WriteLine (eTerminateModule);
-                iTerminateModle = 1;
+                iTerminateModule = 1;
             }
-            return iTerminateModle;
+            return iTerminateModule;
         }
 
         private static void RuntimeInit()
